@@ -42,8 +42,10 @@ namespace PowerTalkBoxContrls.Tests {
         }
 
         [Fact]
-        public void JsContentPollsAtTheInterval() {
-            Assert.Contains("window.setInterval('ReadChatInfo();', 1234);", Html.jsContent(1234));
+        public void JsContentPollsAtTheIntervalAndLeavesOnlyWhenConfirmed() {
+            string script = Html.jsContent(1234);
+            Assert.Contains("window.setInterval('ReadChatInfo();', 1234);", script);
+            Assert.Contains("if(!confirm('请问您确定要离开PowerTalk?')) return;", script);
         }
 
         [Fact]

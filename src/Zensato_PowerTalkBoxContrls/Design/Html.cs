@@ -434,7 +434,7 @@ namespace PowerTalkBoxContrls.Design {
 
             dd += "    {";
 
-            dd += "    confirm('请问您确定要离开PowerTalk?');";
+            dd += "    if(!confirm('请问您确定要离开PowerTalk?')) return;";
 
             dd += "    window.opener=null ;";
 
