@@ -22,19 +22,19 @@ namespace PowerTalkBoxContrls.Design {
 
             try {
 
-                WebClient disclient = new WebClient();
+                WebClient client = new WebClient();
 
-                Stream potstream = disclient.OpenRead(url);
+                Stream stream = client.OpenRead(url);
 
-                StreamReader gutreader = new StreamReader(potstream, Encoding.Default);
+                StreamReader reader = new StreamReader(stream, Encoding.Default);
 
-                String strContent = gutreader.ReadToEnd();
+                String strContent = reader.ReadToEnd();
 
-                gutreader.Close();
+                reader.Close();
 
-                potstream.Close();
+                stream.Close();
 
-                disclient.Dispose();
+                client.Dispose();
 
                 return strContent;
 
