@@ -56,399 +56,399 @@ namespace PowerTalkBoxContrls.Design {
 
         public static string jsContent(int Interval) {
 
-            string dd = "";
+            string strJs = "";
 
-            dd += "  <script>";
+            strJs += "  <script>";
 
-            dd += "window.setInterval('ReadChatInfo();', " + Interval + ");";
+            strJs += "window.setInterval('ReadChatInfo();', " + Interval + ");";
 
-            dd += "function ReadChatInfo()";
+            strJs += "function ReadChatInfo()";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "GetArea('0&'+document.getElementById('MyUserId').innerHTML);";
+            strJs += "GetArea('0&'+document.getElementById('MyUserId').innerHTML);";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "function SendFileInfo()";
+            strJs += "function SendFileInfo()";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
+            strJs += "if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "IframeChatListBox.contentDocument.body.innerHTML+='<font color=red>文件发送中...</font><br/>';";
+            strJs += "IframeChatListBox.contentDocument.body.innerHTML+='<font color=red>文件发送中...</font><br/>';";
 
-            dd += "GetArea('2$'+document.getElementById('MyUserId').innerHTML+'$'+document.getElementById('ToUserID').innerHTML+'$'+document.getElementById('upfile').value);";
+            strJs += "GetArea('2$'+document.getElementById('MyUserId').innerHTML+'$'+document.getElementById('ToUserID').innerHTML+'$'+document.getElementById('upfile').value);";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "else";
+            strJs += "else";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "IframeChatListBox.document.body.innerHTML+='<font color=red>文件发送中...</font><br/>';";
+            strJs += "IframeChatListBox.document.body.innerHTML+='<font color=red>文件发送中...</font><br/>';";
 
-            dd += "GetArea('2$'+document.getElementById('MyUserId').innerHTML+'$'+document.getElementById('ToUserID').innerHTML+'$'+document.getElementById('upfile').value);";
+            strJs += "GetArea('2$'+document.getElementById('MyUserId').innerHTML+'$'+document.getElementById('ToUserID').innerHTML+'$'+document.getElementById('upfile').value);";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "function SendInfo()";
+            strJs += "function SendInfo()";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += " if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
+            strJs += " if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "GetArea('1$'+document.getElementById('MyUserId').innerHTML+'$'+document.getElementById('ToUserID').innerHTML+'$'+IframeSendMsg.contentDocument.body.innerHTML);";
+            strJs += "GetArea('1$'+document.getElementById('MyUserId').innerHTML+'$'+document.getElementById('ToUserID').innerHTML+'$'+IframeSendMsg.contentDocument.body.innerHTML);";
 
-            dd += "IframeSendMsg.contentDocument.body.innerHTML='';";
+            strJs += "IframeSendMsg.contentDocument.body.innerHTML='';";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "else";
+            strJs += "else";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "GetArea('1$'+document.getElementById('MyUserId').innerHTML+'$'+document.getElementById('ToUserID').innerHTML+'$'+IframeSendMsg.document.body.innerHTML);";
+            strJs += "GetArea('1$'+document.getElementById('MyUserId').innerHTML+'$'+document.getElementById('ToUserID').innerHTML+'$'+IframeSendMsg.document.body.innerHTML);";
 
-            dd += "IframeSendMsg.document.body.innerHTML='';";
+            strJs += "IframeSendMsg.document.body.innerHTML='';";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "IframeSendMsg.focus();";
+            strJs += "IframeSendMsg.focus();";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "function FormatText(command, option){";
+            strJs += "function FormatText(command, option){";
 
-            dd += "IframeSendMsg.document.execCommand(command, true, option);";
+            strJs += "IframeSendMsg.document.execCommand(command, true, option);";
 
-            dd += "IframeSendMsg.focus();";
+            strJs += "IframeSendMsg.focus();";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "function changeSize(obj){ ";
+            strJs += "function changeSize(obj){ ";
 
-            dd += "FormatText('fontsize',obj.value);";
+            strJs += "FormatText('fontsize',obj.value);";
 
-            dd += "} ";
+            strJs += "} ";
 
-            dd += "function changeFont(obj){ ";
+            strJs += "function changeFont(obj){ ";
 
-            dd += "FormatText('fontname' ,obj.value);";
+            strJs += "FormatText('fontname' ,obj.value);";
 
-            dd += "} ";
+            strJs += "} ";
 
-            dd += "function changeColors(obj){ ";
+            strJs += "function changeColors(obj){ ";
 
-            dd += "FormatText('ForeColor',obj.value);";
+            strJs += "FormatText('ForeColor',obj.value);";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "function selImg(text){";
+            strJs += "function selImg(text){";
 
-            dd += "document.frames(\"SendMsg\").focus();";
+            strJs += "document.frames(\"SendMsg\").focus();";
 
-            dd += "var range =document.frames(\"SendMsg\").document.selection.createRange();";
+            strJs += "var range =document.frames(\"SendMsg\").document.selection.createRange();";
 
-            dd += "var str1=\"<img src='\"+text+\"'/>\";";
+            strJs += "var str1=\"<img src='\"+text+\"'/>\";";
 
-            dd += "range.pasteHTML(str1); ";
+            strJs += "range.pasteHTML(str1); ";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "function PowerTalk_showOrHide(value) {";
+            strJs += "function PowerTalk_showOrHide(value) {";
 
-            dd += "if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
+            strJs += "if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "alert('FireFox不支持本功能!');";
+            strJs += "alert('FireFox不支持本功能!');";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "else";
+            strJs += "else";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "    if (value==0) {";
+            strJs += "    if (value==0) {";
 
-            dd += "        if (document.layers)";
+            strJs += "        if (document.layers)";
 
-            dd += "           document.layers[\"Layer1\"].visibility='hide';";
+            strJs += "           document.layers[\"Layer1\"].visibility='hide';";
 
-            dd += "        else";
+            strJs += "        else";
 
-            dd += "           document.all[\"Layer1\"].style.visibility='hidden';";
+            strJs += "           document.all[\"Layer1\"].style.visibility='hidden';";
 
-            dd += "   }";
+            strJs += "   }";
 
-            dd += "   else if (value==1) {";
+            strJs += "   else if (value==1) {";
 
-            dd += "       if (document.layers)";
+            strJs += "       if (document.layers)";
 
-            dd += "          document.layers[\"Layer1\"].visibility='show';";
+            strJs += "          document.layers[\"Layer1\"].visibility='show';";
 
-            dd += "       else";
+            strJs += "       else";
 
-            dd += "          document.all[\"Layer1\"].style.visibility='visible';";
+            strJs += "          document.all[\"Layer1\"].style.visibility='visible';";
 
-            dd += "   }";
+            strJs += "   }";
 
-            dd += "   }";
+            strJs += "   }";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "function PowerTalk_showOrHide1(value) {";
+            strJs += "function PowerTalk_showOrHide1(value) {";
 
-            dd += "if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
+            strJs += "if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "alert('FireFox不支持本功能!');";
+            strJs += "alert('FireFox不支持本功能!');";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "else";
+            strJs += "else";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "    if (value==0) {";
+            strJs += "    if (value==0) {";
 
-            dd += "        if (document.layers)";
+            strJs += "        if (document.layers)";
 
-            dd += "           document.layers[\"Layer2\"].visibility='hide';";
+            strJs += "           document.layers[\"Layer2\"].visibility='hide';";
 
-            dd += "        else";
+            strJs += "        else";
 
-            dd += "           document.all[\"Layer2\"].style.visibility='hidden';";
+            strJs += "           document.all[\"Layer2\"].style.visibility='hidden';";
 
-            dd += "   }";
+            strJs += "   }";
 
-            dd += "   else if (value==1) {";
+            strJs += "   else if (value==1) {";
 
-            dd += "       if (document.layers)";
+            strJs += "       if (document.layers)";
 
-            dd += "          document.layers[\"Layer2\"].visibility='show';";
+            strJs += "          document.layers[\"Layer2\"].visibility='show';";
 
-            dd += "       else";
+            strJs += "       else";
 
-            dd += "          document.all[\"Layer2\"].style.visibility='visible';";
+            strJs += "          document.all[\"Layer2\"].style.visibility='visible';";
 
-            dd += "   }";
+            strJs += "   }";
 
-            dd += "   }";
+            strJs += "   }";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "function PowerTalk_showOrHide2(value) {";
+            strJs += "function PowerTalk_showOrHide2(value) {";
 
-            dd += "    if (value==0) {";
+            strJs += "    if (value==0) {";
 
-            dd += "        if (document.layers)";
+            strJs += "        if (document.layers)";
 
-            dd += "           document.layers[\"Layer3\"].visibility='hide';";
+            strJs += "           document.layers[\"Layer3\"].visibility='hide';";
 
-            dd += "        else";
+            strJs += "        else";
 
-            dd += "           document.all[\"Layer3\"].style.visibility='hidden';";
+            strJs += "           document.all[\"Layer3\"].style.visibility='hidden';";
 
-            dd += "   }";
+            strJs += "   }";
 
-            dd += "   else if (value==1) {";
+            strJs += "   else if (value==1) {";
 
-            dd += "       if (document.layers)";
+            strJs += "       if (document.layers)";
 
-            dd += "          document.layers[\"Layer3\"].visibility='show';";
+            strJs += "          document.layers[\"Layer3\"].visibility='show';";
 
-            dd += "       else";
+            strJs += "       else";
 
-            dd += "          document.all[\"Layer3\"].style.visibility='visible';";
+            strJs += "          document.all[\"Layer3\"].style.visibility='visible';";
 
-            dd += "   }";
+            strJs += "   }";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "function PowerTalk_CmdSave()";
+            strJs += "function PowerTalk_CmdSave()";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
+            strJs += "if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "alert('FireFox不支持本功能!');";
+            strJs += "alert('FireFox不支持本功能!');";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "else";
+            strJs += "else";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "var OW = window.open('','','');";
+            strJs += "var OW = window.open('','','');";
 
-            dd += "var DD = new Date();";
+            strJs += "var DD = new Date();";
 
-            dd += "OW.document.open();";
+            strJs += "OW.document.open();";
 
-            dd += "OW.document.write(IframeChatListBox.document.body.innerHTML);";
+            strJs += "OW.document.write(IframeChatListBox.document.body.innerHTML);";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "OW.document.execCommand (\"SaveAs\",true,\"聊天记录-\"+ DD.getYear() + \"-\" + DD.getMonth() + \"-\" + DD.getDate() + \"-\" + DD.getHours() + \"-\" + DD.getMinutes() +\".htm\");";
+            strJs += "OW.document.execCommand (\"SaveAs\",true,\"聊天记录-\"+ DD.getYear() + \"-\" + DD.getMonth() + \"-\" + DD.getDate() + \"-\" + DD.getHours() + \"-\" + DD.getMinutes() +\".htm\");";
 
-            dd += "OW.close();";
+            strJs += "OW.close();";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "function PowerTalk_Cls()";
+            strJs += "function PowerTalk_Cls()";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
+            strJs += "if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "IframeChatListBox.contentDocument.body.innerHTML='';";
+            strJs += "IframeChatListBox.contentDocument.body.innerHTML='';";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "else";
+            strJs += "else";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "IframeChatListBox.document.body.innerHTML='';";
+            strJs += "IframeChatListBox.document.body.innerHTML='';";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "function set()";
+            strJs += "function set()";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "     if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
+            strJs += "     if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
 
-            dd += "    {";
+            strJs += "    {";
 
-            dd += "    IframeSendMsg.contentDocument.body.innerHTML='123123';";
+            strJs += "    IframeSendMsg.contentDocument.body.innerHTML='123123';";
 
-            dd += "    IframeChatListBox.contentDocument.body.innerHTML='123123';";
+            strJs += "    IframeChatListBox.contentDocument.body.innerHTML='123123';";
 
-            dd += "    }";
+            strJs += "    }";
 
-            dd += "    else";
+            strJs += "    else";
 
-            dd += "    {";
+            strJs += "    {";
 
-            dd += "    IframeSendMsg.document.body.innerHTML='321321';";
+            strJs += "    IframeSendMsg.document.body.innerHTML='321321';";
 
-            dd += "    IframeChatListBox.document.body.innerHTML='321321';";
+            strJs += "    IframeChatListBox.document.body.innerHTML='321321';";
 
-            dd += "    }";
+            strJs += "    }";
 
-            dd += " }";
+            strJs += " }";
 
-            dd += "var IframeChatListBox;";
+            strJs += "var IframeChatListBox;";
 
-            dd += "var IframeSendMsg;";
+            strJs += "var IframeSendMsg;";
 
-            dd += "function InitStart()";
+            strJs += "function InitStart()";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
+            strJs += "if(window.navigator.userAgent.indexOf(\"Firefox\")>=1)";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "IframeChatListBox=document.getElementById(\"ChatListBox\");";
+            strJs += "IframeChatListBox=document.getElementById(\"ChatListBox\");";
 
-            dd += "IframeSendMsg = document.getElementById(\"SendMsg\");";
+            strJs += "IframeSendMsg = document.getElementById(\"SendMsg\");";
 
-            dd += "IframeSendMsg.contentWindow.document.designMode = \"On\";";
+            strJs += "IframeSendMsg.contentWindow.document.designMode = \"On\";";
 
-            dd += "document.getElementById(\"KeyInput\").style.visibility='hidden';";
+            strJs += "document.getElementById(\"KeyInput\").style.visibility='hidden';";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "else";
+            strJs += "else";
 
-            dd += "{";
+            strJs += "{";
 
-            dd += "IframeChatListBox=frames.document.frames(\"ChatListBox\");";
+            strJs += "IframeChatListBox=frames.document.frames(\"ChatListBox\");";
 
-            dd += "IframeSendMsg=frames.document.frames(\"SendMsg\");";
+            strJs += "IframeSendMsg=frames.document.frames(\"SendMsg\");";
 
-            dd += "IframeSendMsg.document.designMode=\"on\";";
+            strJs += "IframeSendMsg.document.designMode=\"on\";";
 
-            dd += "IframeSendMsg.document.onkeydown=new Function(\"return HotKeyPress(IframeSendMsg.event);\");";
+            strJs += "IframeSendMsg.document.onkeydown=new Function(\"return HotKeyPress(IframeSendMsg.event);\");";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "}";
+            strJs += "}";
 
-            dd += "function HotKeyPress(event)";
+            strJs += "function HotKeyPress(event)";
 
-            dd += "{	";
+            strJs += "{	";
 
-            dd += "    var hotkey;";
+            strJs += "    var hotkey;";
 
-            dd += "    if(document.all.hotkey[0].checked) hotkey=0;";
+            strJs += "    if(document.all.hotkey[0].checked) hotkey=0;";
 
-            dd += "    if(document.all.hotkey[1].checked) hotkey=1;";
+            strJs += "    if(document.all.hotkey[1].checked) hotkey=1;";
 
-            dd += "    if(hotkey)";
+            strJs += "    if(hotkey)";
 
-            dd += "    {";
+            strJs += "    {";
 
-            dd += "        if(event.ctrlKey && event.keyCode==13)";
+            strJs += "        if(event.ctrlKey && event.keyCode==13)";
 
-            dd += "        {";
+            strJs += "        {";
 
-            dd += "    SendInfo();";
+            strJs += "    SendInfo();";
 
-            dd += "        }";
+            strJs += "        }";
 
-            dd += "    }";
+            strJs += "    }";
 
-            dd += "    else";
+            strJs += "    else";
 
-            dd += "    {";
+            strJs += "    {";
 
-            dd += "        if(event.keyCode==13)";
+            strJs += "        if(event.keyCode==13)";
 
-            dd += "        {";
+            strJs += "        {";
 
-            dd += "    SendInfo();";
+            strJs += "    SendInfo();";
 
-            dd += "        }";
+            strJs += "        }";
 
-            dd += "    }";
+            strJs += "    }";
 
-            dd += "    if((event.ctrlKey && event.keyCode==67) || (event.altKey && event.keyCode==67))";
+            strJs += "    if((event.ctrlKey && event.keyCode==67) || (event.altKey && event.keyCode==67))";
 
-            dd += "    {";
+            strJs += "    {";
 
-            dd += "    if(!confirm('请问您确定要离开PowerTalk?')) return;";
+            strJs += "    if(!confirm('请问您确定要离开PowerTalk?')) return;";
 
-            dd += "    window.opener=null ;";
+            strJs += "    window.opener=null ;";
 
-            dd += "    window.close(); ";
+            strJs += "    window.close(); ";
 
-            dd += "    }";
+            strJs += "    }";
 
-            dd += "}";
+            strJs += "}";
 
 
 
 
 
-            return dd;
+            return strJs;
 
         }
 
